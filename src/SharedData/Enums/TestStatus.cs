@@ -1,0 +1,8 @@
+namespace InspectorNetworkChecker.SharedData.Enums
+{
+    public enum TestStatus
+    {
+        Succeeded,
+        Failed
+    }
+}

@@ -1,0 +1,10 @@
+namespace InspectorNetworkChecker.SharedData.Enums
+{
+    public enum TestType
+    {
+        SendToHub,
+        TCPConnection,
+        TimeSync,
+        DownloadFileFromStorage
+    }
+}
