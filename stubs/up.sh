@@ -31,13 +31,16 @@ if [ ! -d "$root/stubs/node_modules" ]; then
 fi
 
 mkdir -p "$data"
-if [ ! -f "$data/localhost.crt" ]; then
-    openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=localhost -addext subjectAltName=DNS:localhost \
-        -keyout "$data/localhost.key" -out "$data/localhost.crt" 2> /dev/null || exit 1
+# The certificate is made once a machine and kept outside the checkout, so that every checkout
+# uses the one that is trusted; its subject is its own, as Mono finds a trusted certificate by it.
+certificates=/var/lib/inspector-network-checker
+if [ ! -f "$certificates/localhost.crt" ]; then
+    mkdir -p "$certificates" && openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -addext subjectAltName=DNS:localhost \
+        -subj "/CN=localhost/O=IoT hub stand-in $(date +%s)" -keyout "$certificates/localhost.key" -out "$certificates/localhost.crt" 2> /dev/null || exit 1
 fi
 trusted=/usr/local/share/ca-certificates/inspector-network-checker-iothub-stand-in.crt
-if ! cmp -s "$data/localhost.crt" "$trusted"; then
-    cp "$data/localhost.crt" "$trusted" && update-ca-certificates > /dev/null 2>&1 || exit 1
+if ! cmp -s "$certificates/localhost.crt" "$trusted"; then
+    cp "$certificates/localhost.crt" "$trusted" && update-ca-certificates > /dev/null 2>&1 || exit 1
 fi
 
 stand_ins=""
@@ -54,7 +57,7 @@ trap stop_stand_ins EXIT
 stand_ins="$stand_ins $!"
 chronyd -x -d -u root "port $(setting TimeServerPort)" "bindaddress 127.0.0.1" "allow 127.0.0.1" "local stratum 10" "cmdport 0" "pidfile $data/chronyd.pid" > "$data/chronyd.log" 2>&1 &
 stand_ins="$stand_ins $!"
-node "$root/stubs/iothub.js" "$(setting IotHubDeviceConnectionString)" "$data/localhost.crt" "$data/localhost.key" > "$data/iothub.log" 2>&1 &
+node "$root/stubs/iothub.js" "$(setting IotHubDeviceConnectionString)" "$certificates/localhost.crt" "$certificates/localhost.key" > "$data/iothub.log" 2>&1 &
 stand_ins="$stand_ins $!"
 
 wait_for_port 10000 || exit 1
