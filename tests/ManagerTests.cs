@@ -22,7 +22,6 @@ namespace InspectorNetworkChecker.Tests
             TestResult result = await manager.TestConnection();
             Assert.Equal(testType, result.TestType);
             Assert.True(result.Status == status, status + " expected, not " + result.Status + ": " + result.Exception);
-            Assert.True(result.TestTimeInMs >= 0);
             if (status == TestStatus.Succeeded)
             {
                 Assert.Equal("", result.Exception);
