@@ -25,9 +25,14 @@ namespace InspectorNetworkChecker.Tests
             return await Dialog("Save As");
         }
 
+        private static ComboBox FileNameBox(Form saveDialog)
+        {
+            return saveDialog.Controls.OfType<ComboBox>().Single(box => box.Text.Contains(" Check Log "));
+        }
+
         private static void Save(Form saveDialog, string fileName)
         {
-            saveDialog.Controls.OfType<ComboBox>().Single(box => box.Text.Contains(" Check Log ")).Text = fileName;
+            FileNameBox(saveDialog).Text = fileName;
             saveDialog.Controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
         }
 
@@ -77,7 +82,7 @@ namespace InspectorNetworkChecker.Tests
                     Assert.Matches(@"^\d+ ms$", Find<Label>(form, "lbl" + box + "Time").Text);
                 }
 
-                Assert.Matches(@"^Site A Check Log \d{14}$", saveDialog.Controls.OfType<ComboBox>().Single(box => box.Text.Contains(" Check Log ")).Text);
+                Assert.Matches(@"^Site A Check Log \d{14}$", FileNameBox(saveDialog).Text);
                 Save(saveDialog, logFile);
                 await Until(() => Find<Panel>(form, "panelStart").Enabled, "the end of the run");
                 Assert.False(Find<Panel>(form, "panelProgressBar").Visible);
