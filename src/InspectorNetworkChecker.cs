@@ -135,8 +135,9 @@ namespace InspectorNetworkChecker
             using (SaveFileDialog sfd = new SaveFileDialog())
             {
                 // The file name is the site text as typed, followed by the year, month, day, hour,
-                // minute and second with no separators. Each part reads the clock separately.
-                sfd.FileName = this.txtSiteName.Text + " Check Log " + DateTime.Now.Year + DateTime.Now.ToString("MM") + DateTime.Now.ToString("dd") + DateTime.Now.ToString("HH") + DateTime.Now.ToString("mm") + DateTime.Now.ToString("ss");
+                // minute and second with no separators, all from one reading of the clock.
+                DateTime now = DateTime.Now;
+                sfd.FileName = this.txtSiteName.Text + " Check Log " + now.Year + now.ToString("MM") + now.ToString("dd") + now.ToString("HH") + now.ToString("mm") + now.ToString("ss");
                 sfd.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
                 sfd.FilterIndex = 2;
                 sfd.DefaultExt = "txt";
@@ -231,14 +232,10 @@ namespace InspectorNetworkChecker
 
                         try
                         {
-                            // The step is 25 divided by the minute count, rounded to a whole
-                            // number, so the four tests in a round add about a quarter of the bar
-                            // between them. With 4 minutes the step is 6, so each round adds 24
-                            // and the bar reaches 96 after four rounds. With 7 minutes the step is
-                            // 4, so each round adds 16 and the last round would pass 100; the
-                            // empty catch swallows the out-of-range throw from Value. With 60
-                            // minutes the step rounds to 0.
-                            this.progressBar1.Value += Convert.ToInt16(25 / this.numericUpDown1.Value);
+                            // Each round is 100 divided by the minute count, and each finished
+                            // test a quarter of a round. The value is worked out from the rounds
+                            // and tests done, so no rounding adds up and it never passes 100.
+                            this.progressBar1.Value = (int)((numOfTry * 100 + (4 - taskList.Count) * 25) / this.numericUpDown1.Value);
                         }
                         catch (Exception)
                         {
@@ -248,7 +245,7 @@ namespace InspectorNetworkChecker
                     #endregion
 
                     numOfTry++;
-                    // Rounding leaves the bar short of 100, so the last round sets it directly.
+                    // The last round sets the bar to 100 directly.
                     // FinishTest hides the progress panel only at exactly 100.
                     if (numOfTry == this.numericUpDown1.Value) this.progressBar1.Value = 100;
 
