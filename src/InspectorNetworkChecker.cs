@@ -178,7 +178,6 @@ namespace InspectorNetworkChecker
                     #region Test Creation
 
                     AConnectionManager connectionManager = null;
-                    List<TestResult> testResults = new List<TestResult>();
 
                     // Each TestConnection call starts at once, so all four tests run concurrently.
                     // They are then displayed in the order they finish.
